@@ -28,4 +28,14 @@ namespace lanvivan.Lib
 	/// </summary>
 	public delegate void PortEventHandler(object sender, PortEventArgs e);
 	#endregion
+
+	/// <summary>
+	/// Daten eines Port-Events
+	/// </summary>
+	public class PortEventArgs : EventArgs
+	{
+		public PortEventEnum PortEvent;
+		public string ErrorText;
+		public byte[] Data;
+	}
 }

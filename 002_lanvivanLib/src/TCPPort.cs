@@ -62,10 +62,15 @@ namespace lanvivan.Lib
                     BufferAppend(data);
                     InvokePortEvent(PortEventEnum.DataReceived, data, "");
                 }
+                else
+                {
+                    // 0 bytes: the peer closed, so no receive is started again.
+                    _isConnected = false;
+                    InvokePortEvent(PortEventEnum.ErrorOccoured, null, "Verbindung getrennt");
+                    return;
+                }
                 // and asynchronously wait for the following data
                 StateObject TSob = new StateObject(sck);
-                // A receive is started again even after 0 bytes, which signals that the peer
-                // closed.
                 sck.BeginReceive(TSob.Buffer, 0, StateObject.BufferSize, SocketFlags.None, out errCode,
                     new AsyncCallback(this.ReceiveCallBack), TSob);
 
@@ -80,6 +85,15 @@ namespace lanvivan.Lib
             {
                 CheckErrorCode("ReceiveCallBack", e.SocketErrorCode, sck);
             }
+        }
+
+        /// <summary>
+        /// Sets host and port directly, as Config does from the ini value "host/port".
+        /// </summary>
+        public void SetAddress(string hostname, int hostport)
+        {
+            _hostname = hostname;
+            _hostport = hostport;
         }
 
         public override string ToString()
@@ -186,7 +200,7 @@ namespace lanvivan.Lib
 		{
 			try
 			{
-				return _socket.Connected;
+				return _isConnected && _socket.Connected;
 			}
 			catch
 			{

@@ -6,12 +6,6 @@ using System.Linq;
 
 namespace Klappscheibe
 {
-	public delegate void EvtRequestShooterChange(PnlStand sender);
-	public delegate void EvtRequestCompetitionChange(PnlStand sender);
-	public delegate void EvtShooterChanged(PnlStand sender);
-	public delegate void EvtCompetitionChanged(PnlStand sender);
-
-
 	public partial class PnlStand : UserControl
 	{
 		#region properties
@@ -178,7 +172,7 @@ namespace Klappscheibe
                     // example 6 series give 30 shots. A repeated start of series 1 after a
                     // malfunction therefore adds no second result.
                     int showTime = Shooter.Gender.Equals(Shooting.Genders.female) ? _comp.SeriesCountF * 5 : _comp.SeriesCountM * 5;
-                    _comp.AddResult(new Klappscheibe.Shooting.Result(Shooter, showTime, 5));
+                    _comp.AddResult(new Shooting.Result(Shooter, showTime, 5));
                 }
 				
                 InvokeOnStart(mode, menu);
