@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using lanvivan.Lib;
 using Shooting;
 namespace Shooting
@@ -83,10 +84,9 @@ namespace Shooting
                     _filename = filename;
                     Ini.Instance.Filename = filename;
                     _name = Ini.Instance.GetString("[COMPETITION]", "NAME", "Wettkampf xy");
-                    // DateTime.Parse uses the current culture, while dates are saved as
-                    // dd.MM.yyyy, so loading depends on a culture that reads that order.
-                    _datum = DateTime.Parse(Ini.Instance.GetString("[COMPETITION]", "DATESTART", "01.01.2012"));
-                    _datumEnd = DateTime.Parse(Ini.Instance.GetString("[COMPETITION]", "DATEEND", "01.01.2012"));
+                    // Read in the dd.MM.yyyy format SaveToFile writes, whatever the current culture.
+                    _datum = DateTime.ParseExact(Ini.Instance.GetString("[COMPETITION]", "DATESTART", "01.01.2012"), "dd.MM.yyyy", CultureInfo.InvariantCulture);
+                    _datumEnd = DateTime.ParseExact(Ini.Instance.GetString("[COMPETITION]", "DATEEND", "01.01.2012"), "dd.MM.yyyy", CultureInfo.InvariantCulture);
                     _seriescountM = Ini.Instance.GetInt("[COMPETITION]", "SERIESM", 8);
                     _seriescountF = Ini.Instance.GetInt("[COMPETITION]", "SERIESF", 6);
                     _shotsperserie = Ini.Instance.GetInt("[COMPETITION]", "SHOTSPERSERIE", 5);
