@@ -125,6 +125,7 @@ namespace Klappscheibe
 			this.dgvRangliste.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
 			this.dgvRangliste.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
 			this.dgvRangliste.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.dgvRangliste.ContextMenuStrip = this.mnuResultatC;
 			this.dgvRangliste.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.RRang,
             this.RName,

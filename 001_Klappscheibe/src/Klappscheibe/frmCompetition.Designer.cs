@@ -251,7 +251,7 @@ namespace Klappscheibe
 			this.lblKategorien.Name = "lblKategorien";
 			this.lblKategorien.Size = new System.Drawing.Size(190, 18);
 			this.lblKategorien.TabIndex = 5;
-			this.lblKategorien.Text = "Kategorien (z.B. mJ,fJ,)";
+			this.lblKategorien.Text = "Kategorien (mJ,fJ,...)";
 			// 
 			// txtKategorien
 			// 
@@ -267,7 +267,7 @@ namespace Klappscheibe
 			this.lblRangfolge.Name = "lblRangfolge";
 			this.lblRangfolge.Size = new System.Drawing.Size(190, 18);
 			this.lblRangfolge.TabIndex = 7;
-			this.lblRangfolge.Text = "Rangfolge (z.B. PunkteTotal,LetztePasse,)";
+			this.lblRangfolge.Text = "Rangfolge";
 			// 
 			// txtRangfolge
 			// 

@@ -464,6 +464,8 @@ namespace Klappscheibe
             double dt = Math.Abs(_zeitVorlauf);
             _timeBase = DateTime.Now.AddSeconds(dt);
             _stopBase = _timeBase;
+            // No second has run yet, so second 0 of the first series runs its case too.
+            _lastsekunde = int.MinValue;
             foreach (var s in sounds) s.Reset();
             tmrSekunde.Enabled = true;
             picPropeller.Visible = true;
