@@ -178,12 +178,13 @@ namespace lanvivan.Lib
                 
                 _apppath = System.Windows.Forms.Application.StartupPath;
 
-                // When the start path contains "SOURCE" after its first character, the path is cut
-                // just before it, dropping the separator in front. For example, C:\Dev\Source\bin
-                // gives C:\Dev.
-                int sss = _apppath.ToUpper().IndexOf("SOURCE");
+                // When the start path contains a folder named "SOURCE" after its first character, the
+                // path is cut just before it, dropping the separator in front. For example,
+                // C:\Dev\Source\bin gives C:\Dev, while C:\App\Resources\bin stays as it is.
+                string sep = Path.DirectorySeparatorChar.ToString();
+                int sss = (_apppath.ToUpper() + sep).IndexOf(sep + "SOURCE" + sep);
                 if (sss > 0)
-                    _apppath = _apppath.Substring(0, sss - 1);
+                    _apppath = _apppath.Substring(0, sss);
 
                 // Drops any cached content so the next access reads the new file. Any exception in
                 // this method is swallowed, so the filenames may stay empty.
@@ -263,8 +264,11 @@ namespace lanvivan.Lib
         private void getinifile()
         {
             // An empty line list means "not loaded". A file that is present but empty is therefore
-            // read again on every access.
-            if (_Zeilen.Count == 0) ReadFile();
+            // read again on every access. The lock keeps two first accesses from both reading.
+            lock (padlock)
+            {
+                if (_Zeilen.Count == 0) ReadFile();
+            }
         }
 
 
@@ -494,12 +498,14 @@ namespace lanvivan.Lib
 
                     // anlegen des Kontext
                     Section section = null;
-                    // The new section is not added to _Sections, so the default key stays
-                    // invisible to later reads and to WriteFile. When the section already exists,
-                    // the key is appended to it. Each later miss appends another copy, and
-                    // WriteFile would write them all.
+                    // A new section is added to _Sections, so later reads find the default key
+                    // and WriteFile writes it.
                     if (SectionExists(secname)) section = GetSection(secname);
-                    else section = new Section(secname, -1);
+                    else
+                    {
+                        section = new Section(secname, -1);
+                        _Sections.Add(section);
+                    }
 
                     // im Kontext den default-Key anlegen
                     Key key = new Key(keyname, sDefault, "", -1);
@@ -615,19 +621,20 @@ namespace lanvivan.Lib
                     int Endindex = _Zeilen.Count;
                     // The name is not combined with Context here. sectName still uppercases it and
                     // removes brackets.
-                    if (SectionExists(sSection) == true)
+                    // A section added only in memory (line -1) is not in the file and is appended.
+                    if (SectionExists(sSection) == true && GetSection(sSection).ZeilenNr >= 0)
                     {
                         Section Sec = GetSection(sSection);
-                        // The replaced range runs from the header to the last key. Comments or
-                        // blank lines after the last key stay in the file.
+                        // The replaced range runs from the header to the last key read from the
+                        // file; keys added in memory have line -1. Comments or blank lines after
+                        // the last key stay in the file.
                         Anfangsindex = Sec.ZeilenNr; // die Zeile der Section im File
                         Endindex = Sec.ZeilenNr;
 
                         // bis zur letzten Zeile der Section
-                        if (Sec.Keys.Count > 0)
+                        foreach (Key k in Sec.Keys)
                         {
-                            Key k = (Key)Sec.Keys[Sec.Keys.Count - 1];
-                            Endindex = k.ZeilenNr;
+                            if (k.ZeilenNr > Endindex) Endindex = k.ZeilenNr;
                         }
                     }
 

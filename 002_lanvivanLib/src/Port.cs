@@ -19,7 +19,7 @@ namespace lanvivan.Lib
 		/// Number of resends of the last request on NAK. The NAK that arrives after this many
 		/// resends is reported as a receive error.
 		/// </summary>
-		private const int _MAXNAK					= 3;   // Maximale Anzahl von NAK´s	
+		private int _MAXNAK					= 3;   // Maximale Anzahl von NAK´s	
 		/// <summary>
 		/// Threshold from which ETX framing errors are logged to the console. They are still
 		/// counted above it.
@@ -159,6 +159,9 @@ namespace lanvivan.Lib
 		{
 			try
 			{
+				// An error in the wait handling must not keep the event from its queue.
+				try
+				{
 				if(_waitReceive)
 				{
 					switch(evt)
@@ -245,11 +248,11 @@ namespace lanvivan.Lib
 									case Framing.errorCode.trail2:					// Trailing2-Fehler
 										// Default texts are used only when Framing supplied no
 										// message of its own.
-										if(_framing.ErrorMsg == "") errText = "Port: Trailing2-Fehler im Framing ";
+										errText = (_framing.ErrorMsg == "") ? "Port: Trailing2-Fehler im Framing " : _framing.ErrorMsg;
 										break;
 
 									case Framing.errorCode.checksum:				// Checksummenfehler
-										if(_framing.ErrorMsg == "")errText = "Port: Checksum-Fehler im Framing ";
+										errText = (_framing.ErrorMsg == "") ? "Port: Checksum-Fehler im Framing " : _framing.ErrorMsg;
 										break;
 
 									case Framing.errorCode.commonError:				// Allgemeiner Fehler
@@ -277,6 +280,10 @@ namespace lanvivan.Lib
 							if(_areRecError != null) _areRecError.Set();	  // Fehler melden
 							break;
 					}
+				}
+				}
+				catch
+				{
 				}
 				#region  PortEvent-Queue ++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++
 							
@@ -437,11 +444,11 @@ namespace lanvivan.Lib
 			}
 		}
 
-		public bool MAXNAK
+		public int MAXNAK
 		{
 			set
 			{
-				MAXNAK = value;
+				_MAXNAK = value;
 			}
 		}
 
@@ -571,12 +578,13 @@ namespace lanvivan.Lib
 			{
 				_frame      = null;
 				BufferClear();
-				_oldAskCmd  = askCmd;
+				// Kept framed, so a resend on NAK is framed as well.
+				_oldAskCmd  = _framing.AddFraming( askCmd );
 				_oldTimeout = ms_Timeout;
 				_oldTimoutEvent = tmoutEvent;
 				_waitReceive= true;
 
-				this.SendBytes(_framing.AddFraming( askCmd ));	
+				this.SendBytes(_oldAskCmd);	
 
 			}
 			catch(Exception e)

@@ -55,7 +55,7 @@ namespace lanvivan.Lib
 			
 			_portsettings = lanvivan.Lib.Ini.Instance.GetString(iniSection, iniKey, "");
 
-			if(_portsettings != null)
+			if(!string.IsNullOrEmpty(_portsettings))
 			{
 				try
 				{
@@ -86,9 +86,9 @@ namespace lanvivan.Lib
 							
 							_serport.DataBits     = System.Convert.ToInt16(_params[2]);
 
-							double _sbits         = System.Convert.ToDouble(_params[3]);
+							double _sbits         = System.Convert.ToDouble(_params[3], System.Globalization.CultureInfo.InvariantCulture);
 							// Unknown stop-bit values fall back to One. The comparison is with
-							// exact doubles, so "1.5" must parse to exactly 1.5.
+							// exact doubles, so "1.5" must parse to exactly 1.5, whatever the culture.
 							_serport.StopBits     = StopBits.One;
 							if(_sbits == 0  ) _serport.StopBits = StopBits.None;
 							if(_sbits == 1  ) _serport.StopBits = StopBits.One;
@@ -153,8 +153,10 @@ namespace lanvivan.Lib
 			{
 				base.Open();
 				
-				// Handlers are attached before opening, so no early bytes are missed. Calling Open
-				// twice adds them twice.
+				// Handlers are attached before opening, so no early bytes are missed. They are
+				// removed first, so a repeated Open attaches them only once.
+				_serport.DataReceived -= new SerialDataReceivedEventHandler(this._port_DataReceived);
+				_serport.PinChanged -= new SerialPinChangedEventHandler(this._serport_PinChanged);
 				_serport.DataReceived += new SerialDataReceivedEventHandler(this._port_DataReceived);
 				_serport.PinChanged += new SerialPinChangedEventHandler(this._serport_PinChanged);
 				_serport.Open();
@@ -301,6 +303,7 @@ namespace lanvivan.Lib
 				byte[] _buffer = new byte[count];					// byte[] mit der zu lesenden Anzahl Bytes zuweisen
 
 				count = _serport.Read(_buffer,0,count);								// Bytes lesen und Returncode der Anzahl gelesencer Bytes zuweisen
+				Array.Resize(ref _buffer, count);					// nur die gelesenen Bytes
 
 				BufferAppend(_buffer);	// Gelesene Daten ans Recbuffer anhängen
 

@@ -64,8 +64,10 @@ namespace lanvivan.Lib
                 }
                 else
                 {
-                    // 0 bytes: the peer closed, so no receive is started again.
+                    // 0 bytes: the peer closed or the receive failed, so no receive is started
+                    // again.
                     _isConnected = false;
+                    CheckErrorCode("ReceiveCallBack", errCode, sck);
                     InvokePortEvent(PortEventEnum.ErrorOccoured, null, "Verbindung getrennt");
                     return;
                 }
@@ -106,7 +108,7 @@ namespace lanvivan.Lib
 		{
 			base.Config(iniSection, iniKey);
             _portsettings = Lib.Ini.Instance.GetString(iniSection, iniKey, "");
-			if (_portsettings != null)
+			if (!string.IsNullOrEmpty(_portsettings))
 			{
                 try
                 {
@@ -187,6 +189,7 @@ namespace lanvivan.Lib
 			{
                 SocketError errCode;
                 _socket.Send(data, 0, data.Length, SocketFlags.None, out errCode);
+                if (errCode != SocketError.Success) throw new SocketException((int)errCode);
 				InvokePortEvent(PortEventEnum.DataSent, data, "");
 			}
 			catch (Exception e)

@@ -54,7 +54,8 @@ namespace SimKSx
         public void Start(string portdesc)
         {
             lblIPAdr.Text = portdesc;
-            _server = new SocketServer(portdesc, false);
+            // The server raises its events on this (GUI) thread.
+            _server = new SocketServer(portdesc, true);
             _server.onClientConnect += new SocketServer.ClientConnect(_server_onClientConnect);
             _server.onClientDisconnect += new SocketServer.ClientDisconnect(_server_onClientDisconnect);
             _server.onDataReceived += new SocketServer.DataReceived(_server_onDataReceived);
@@ -198,12 +199,13 @@ namespace SimKSx
 
         /// <summary>
         /// Loads a lamp image by resource name from Bilder, such as grey_30, red_30, yellow_30 or
-        /// green_30.
+        /// green_30. Called from the worker thread too, so the image is set on the GUI thread.
         /// </summary>
         void SetLampe(PictureBox pic, string picname)
         {
             Image img = (Image)_rm.GetObject(picname);
-            pic.Image = img;
+            if (pic.InvokeRequired) pic.BeginInvoke(new Action(() => pic.Image = img));
+            else pic.Image = img;
         }
         void DisposeMe(bool disposing)
         {

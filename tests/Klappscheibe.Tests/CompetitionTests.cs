@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using lanvivan.Lib;
 using Shooting;
@@ -59,6 +61,10 @@ namespace Klappscheibe.Tests
             // both 5 hits: Max wins on the last series (3 against 2)
             Assert.Equal(new[] { "Mitte Max", "Alt Albert" }, list.Select(r => r.Shooter.Name));
             Assert.Equal(3, comp.RankingList(comp.RanglistenDefs[0]).Count);
+            // at equal results Elite ranks after Senioren
+            var elite = new Result(new Shooter("Elite", Genders.male, 1990, 2026), 5, 5);
+            var senior = new Result(new Shooter("Senior", Genders.male, 1970, 2026), 5, 5);
+            Assert.True(elite.CompareTo(senior) > 0);
 
             string csv = Path.Combine(Path.GetTempPath(), "ks_rank.csv");
             comp.ExportRankingList(csv, comp.RanglistenDefs[1], list);
@@ -94,6 +100,34 @@ namespace Klappscheibe.Tests
                 TestUtil.WaitFor(() => PdfText(pdf).Contains("Alt Albert"), 10000);
                 Assert.Contains("Männer", PdfText(pdf));
                 Assert.Contains("Pokal", PdfText(pdf));
+
+                // an export that cannot be written is reported: the save dialog is given a file
+                // in /proc, and the message box that follows is noted and closed
+                var boxes = new List<string>();
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (!f.Visible || !f.Modal) continue;
+                        var save = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                        if (save != null)
+                        {
+                            f.Controls.OfType<ComboBox>().ElementAt(1).Text = "/proc/ks_rank.csv";
+                            save.PerformClick();
+                        }
+                        else
+                        {
+                            boxes.Add(f.Text);
+                            f.Close();
+                        }
+                        break;
+                    }
+                };
+                answer.Start();
+                typeof(PnlCompetition).GetMethod("mnuExcel_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pnl, new object[] { null, null });
+                answer.Dispose();
+                Assert.Equal(new[] { "Fehler beim Export" }, boxes);
             }
             finally
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -21,7 +22,14 @@ namespace Klappscheibe.Tests
         [Fact]
         public void StandAnswersAsTheProtocolSays()
         {
+            // the lamps are set from the stand's worker thread; only the GUI thread may touch them
+            var form = new Form();
             var anlage = new PnlAnlage();
+            form.Controls.Add(anlage);
+            form.Show();
+            Control.CheckForIllegalCrossThreadCalls = true;
+            var gruen = (PictureBox)anlage.Controls.Find("picGruen", true)[0];
+            Color grau = ((Bitmap)gruen.Image).GetPixel(5, 5);
             anlage.Start("127.0.0.1:45201");
             var frames = new List<string>();
             var port = new TCPPort(false);
@@ -49,6 +57,7 @@ namespace Klappscheibe.Tests
                 var red = Stopwatch.StartNew();
                 Assert.True(TestUtil.WaitFor(() => got("AG51"), 9000));
                 Assert.InRange(red.ElapsedMilliseconds, 6500, 8500);
+                Assert.True(TestUtil.WaitFor(() => ((Bitmap)gruen.Image).GetPixel(5, 5) != grau, 1000));
                 var green = Stopwatch.StartNew();
                 ClickTarget(anlage, 3);
                 ClickTarget(anlage, 3);
@@ -69,7 +78,9 @@ namespace Klappscheibe.Tests
             }
             finally
             {
+                Control.CheckForIllegalCrossThreadCalls = false;
                 port.Dispose();
+                form.Dispose();
             }
         }
     }

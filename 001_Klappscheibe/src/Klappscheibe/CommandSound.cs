@@ -45,8 +45,9 @@ namespace Klappscheibe
                     MessageBox.Show(msg, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // Reached even after a parse error; then the file name is empty and this branch
-                // reports it and leaves _player null.
-                if (!File.Exists(_soundfile))
+                // reports it and leaves _player null. A relative name lies in the startup folder.
+                string path = Path.Combine(Application.StartupPath, _soundfile);
+                if (!File.Exists(path))
                 {
                     MessageBox.Show(string.Format("Sounddatei {0} nicht gefunden.", _soundfile), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     _soundfile = string.Empty;
@@ -55,9 +56,7 @@ namespace Klappscheibe
                 {
                     try
                     {
-		                // The existence check uses the path relative to the working directory, but
-		                // loading uses the startup folder, so both must agree.
-		                _player = new SoundPlayer(Application.StartupPath + @"\" + _soundfile);
+		                _player = new SoundPlayer(path);
                         _player.Load();
                     }
                     catch(Exception ex)

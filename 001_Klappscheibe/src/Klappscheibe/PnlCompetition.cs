@@ -181,7 +181,7 @@ namespace Klappscheibe
 					// Category, an apostrophe and the last two digits of the birth year, so 1987
 					// shows as "'87" after the category.
 					string ageKatString = string.Format("{0}'{1}",
-						res.Shooter.AltersKat.Kat.ToString(), res.Shooter.GeburtsJahr % 100);
+						res.Shooter.AltersKat.Kat.ToString(), (res.Shooter.GeburtsJahr % 100).ToString("00"));
 					// Rank is list position plus one, so equal totals still get distinct ranks.
 					int row = dgvRangliste.Rows.Add(new object[] { i + 1, res.Shooter.Name, ageKatString, res.Total });
 					dgvRangliste.Rows[row].ContextMenuStrip = mnuResultatC;
@@ -224,7 +224,10 @@ namespace Klappscheibe
 				Result res = _rangliste[row];
 				_comp.PrintStandblatt(res);
 			}
-			catch { }
+			catch(Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 
 		private void dgvRangliste_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
@@ -238,7 +241,10 @@ namespace Klappscheibe
 			{
 				_comp.PrintRankingList(_rankDef, _rangliste);
 			}
-			catch { }
+			catch(Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 
 		private void btnPrint_Click(object sender, EventArgs e)
@@ -247,7 +253,10 @@ namespace Klappscheibe
 			{
 				_comp.PrintRankingList(_rankDef, _rangliste);
 			}
-			catch { }
+			catch(Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 
 		private void mnuExcel_Click(object sender, EventArgs e)
@@ -265,7 +274,10 @@ namespace Klappscheibe
 					_comp.ExportRankingList(saveFileDialog.FileName, _rankDef, _rangliste);
 				}
 			}
-			catch { }
+			catch(Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Fehler beim Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 	}
 }

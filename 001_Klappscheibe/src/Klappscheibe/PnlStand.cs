@@ -391,7 +391,7 @@ namespace Klappscheibe
 								// This shows the name, then the age class and the two-digit birth
 								// year on a second line. For example, 1962 is shown as '62.
 								lblName.Text = string.Format("{0}\n{1}'{2}", _shooter.Name,
-											_shooter.AltersKat.Kat.ToString(), _shooter.GeburtsJahr % 100);
+											_shooter.AltersKat.Kat.ToString(), (_shooter.GeburtsJahr % 100).ToString("00"));
 								lblName.BackColor = Color.Ivory;
 								SetSerien();
 							}

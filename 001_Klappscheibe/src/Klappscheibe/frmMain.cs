@@ -190,9 +190,10 @@ namespace Klappscheibe
                     {
                         MessageBox.Show(String.Format("Der Wettkampf {0} darf nicht mehrfach geladen werden!", pnl.Competition.Name), "FEHLER", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 
-                        // Setting the panel to null can raise OnCompetitionChanged again and
-                        // re-enter this handler while the loop is running.
+                        // Setting the panel to null raises OnCompetitionChanged again; that call
+                        // rebuilds the list from all panels, so this one stops here.
                         pnl.Competition = null;
+                        return;
                     }
                     else
                     {
@@ -361,6 +362,7 @@ namespace Klappscheibe
             Ini.Instance.SetDefaultFilename();
             var frm = new frmShooter();
             pnl.Shooter = frm.ShowDialog(shooters, pnl.Shooter);
+            frm.Dispose();
             if (!pnl.Shooter.IsEmpty)
             {
                 if (competitions.Count == 1)
@@ -377,6 +379,7 @@ namespace Klappscheibe
             frmSelectComp frm = new frmSelectComp();
             Competition c = frm.ShowDialog(pnl.Competition, competitions);
             if (frm.DialogResult.Equals(DialogResult.OK)) pnl.Competition = c;
+            frm.Dispose();
         }
 
         /// <summary>

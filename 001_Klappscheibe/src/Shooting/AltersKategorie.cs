@@ -22,7 +22,7 @@ public class AltersKategorie
     if (alter <= 14) { _altersKat = AltersKategorien.U;  _katRang = 1; _katBezeichnung = "Schüler"; }
     else if (alter <= 16) { _altersKat = AltersKategorien.JJ; _katRang = 2; _katBezeichnung = "Jugendliche"; }
     else if (alter <= 20) { _altersKat = AltersKategorien.J; _katRang = 3; _katBezeichnung = "Junioren"; }
-    else if (alter < 45) { _altersKat = AltersKategorien.E; _katRang = 6; _katBezeichnung = "Elite"; }
+    else if (alter < 45) { _altersKat = AltersKategorien.E; _katRang = 7; _katBezeichnung = "Elite"; }
     else if (alter < 60) { _altersKat = AltersKategorien.S; _katRang = 6; _katBezeichnung = "Senioren"; }
     else if (alter < 70) { _altersKat = AltersKategorien.V; _katRang = 5; _katBezeichnung = "Veteranen"; }
     else if (alter >= 70) { _altersKat = AltersKategorien.SV; _katRang = 4; _katBezeichnung = "Seniorveteranen"; }

@@ -143,13 +143,14 @@ namespace Shooting
                     }
                     _saved = true;
                     // Ini is a shared singleton whose file was switched for loading; resetting it
-                    // here restores the default file for other users. On an exception this reset
-                    // is skipped.
+                    // here restores the default file for other users. On an exception the catch
+                    // below resets it.
                     Ini.Instance.SetDefaultFilename();
                 }
             }
             catch (Exception err)
             {
+                Ini.Instance.SetDefaultFilename();
                 MessageBox.Show(err.Message, "Fehler beim Laden aus Datei", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -181,8 +182,9 @@ namespace Shooting
                     SaveToFile(Filename);
                 }
             }
-            catch
+            catch (Exception err)
             {
+                MessageBox.Show(String.Format("Fehler beim Speichern:\r\n{0}", err.Message), "FEHLER", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -236,17 +238,18 @@ namespace Shooting
                 }
                 try
                 {
-                    // The old file is deleted before writing; if writing then fails, the previous
-                    // contents are gone and Saved stays false.
-                    System.IO.File.Delete(_filename);
+                    // Written to a temporary file first; the old file is replaced only once that
+                    // succeeded, so a failed write keeps the previous contents and Saved stays false.
                     // Code page 1252 is used for both saving and export so umlauts in names
                     // survive; characters outside it are lost.
                     Encoding e = Encoding.GetEncoding(1252);
-                    using (StreamWriter outfile = new StreamWriter(_filename, false, e))
+                    using (StreamWriter outfile = new StreamWriter(_filename + ".tmp", false, e))
                     {
                         outfile.WriteLine(sb.ToString());
                         outfile.Close();
                     }
+                    System.IO.File.Delete(_filename);
+                    System.IO.File.Move(_filename + ".tmp", _filename);
                     _saved = true;
                 }
                 catch (Exception err)
@@ -370,7 +373,7 @@ namespace Shooting
                 sb.Append(String.Format("{0};{1};{2}'{3};",
                     i, result.Shooter.Name,
                     result.Shooter.AltersKat.Kat.ToString(),
-                    result.Shooter.GeburtsJahr % 100
+                    (result.Shooter.GeburtsJahr % 100).ToString("00")
                 ));
                 // Serien
                 for (int j = 0; j < 8; j++)
@@ -470,6 +473,7 @@ namespace Shooting
                         float height = image.Size.Height / sx;
                         ev.Graphics.DrawImage(image, 190f - width, 10f, width, height);
                     }
+                    image.Dispose();
                 }
             }
             catch
@@ -513,11 +517,9 @@ namespace Shooting
                     for (int j = 0; j < _printResult.ShotsPerSerie; j++)
                     {
                         string sTreffer = "0";
-                        // The shot index runs backwards within a series (4 - j), so the first shot
-                        // of a series is printed in the rightmost box; this assumes five shots per
-                        // series, and with fewer than five the index can fall into the previous
-                        // series or below zero.
-                        int index = i * _printResult.ShotsPerSerie + (4 - j);
+                        // The shot index runs backwards within a series, so the first shot of a
+                        // series is printed in the rightmost box.
+                        int index = i * _printResult.ShotsPerSerie + (_printResult.ShotsPerSerie - 1 - j);
                         if (index < _printResult.Shots.Count)
                         {
                             sTreffer = _printResult.Shots[index].Value > 0 ? "1" : "0";
@@ -605,7 +607,7 @@ namespace Shooting
                     TextRechtsbündig(ev, String.Format("{0}.", rangi), font3, tx + 8, ty);
                     Shooter name = result.Shooter;
                     ev.Graphics.DrawString(String.Format("{0}", name.Name), font3, Brushes.Black, tx + 12, ty);
-                    ev.Graphics.DrawString(String.Format("{0}'{1}", name.AltersKat.Kat.ToString(), name.GeburtsJahr % 100), font3, Brushes.Black, tx + 60, ty);
+                    ev.Graphics.DrawString(String.Format("{0}'{1}", name.AltersKat.Kat.ToString(), (name.GeburtsJahr % 100).ToString("00")), font3, Brushes.Black, tx + 60, ty);
                     // Missing series totals are ignored so a short result still prints its row.
                     try
                     {

@@ -243,7 +243,7 @@ namespace Shooting
                     // Tab-separated line with name, category, two-digit birth year and total, e.g.
                     // birth year 1987 prints as 87.
                     result = String.Format("{0}\t{1}'{2}\t{3}", 
-                        _shooter.Name, _shooter.AltersKat.Kat, _shooter.GeburtsJahr % 100, Total);
+                        _shooter.Name, _shooter.AltersKat.Kat, (_shooter.GeburtsJahr % 100).ToString("00"), Total);
                     break;
                 default:
                     result = this.ToString();

@@ -75,8 +75,8 @@ namespace Shooting
     public override string ToString()
     {
       if (_isEmpty) { return ("<leer>"); }
-      // The two-digit year drops leading zeros, so 2005 shows as "5".
-      return (string.Format("{0}, {1}'{2}", _name, _alterKategorie.Kat.ToString(), _geburtsjahr % 100));
+      // The two-digit year keeps its leading zero, so 2005 shows as "05".
+      return (string.Format("{0}, {1}'{2}", _name, _alterKategorie.Kat.ToString(), (_geburtsjahr % 100).ToString("00")));
     }
     //----------------------------------------------------
     public string ToString(string format, IFormatProvider provider)
