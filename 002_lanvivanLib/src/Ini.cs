@@ -622,9 +622,9 @@ namespace lanvivan.Lib
                     // The name is not combined with Context here. sectName still uppercases it and
                     // removes brackets.
                     // A section added only in memory (line -1) is not in the file and is appended.
-                    if (SectionExists(sSection) == true && GetSection(sSection).ZeilenNr >= 0)
+                    Section Sec = GetSection(sSection);
+                    if (Sec != null && Sec.ZeilenNr >= 0)
                     {
-                        Section Sec = GetSection(sSection);
                         // The replaced range runs from the header to the last key read from the
                         // file; keys added in memory have line -1. Comments or blank lines after
                         // the last key stay in the file.
