@@ -103,18 +103,16 @@ namespace lanvivan.Lib
             // section muss in [.....] eingeschlossen sein
             if (s.Length > 0 && s.Substring(0, 1).Equals("["))
             {
+                // The name runs to the first ']'. pos > 1 rejects "[]" and any line whose only
+                // ']' sits right after '['.
+                int pos = s.IndexOf("]");
+                if (pos > 1)
                 {
-                    // The name runs to the first ']'. pos > 1 rejects "[]" and any line whose only
-                    // ']' sits right after '['.
-                    int pos = s.IndexOf("]");
-                    if (pos > 1)
-                    {
-                        sect = s.Substring(1, pos - 1);
-                        // Section names are stored in upper case, and lookups through sectName
-                        // compare in upper case, so matching ignores case.
-                        sect = sect.ToUpper();
-                        return true;
-                    }
+                    sect = s.Substring(1, pos - 1);
+                    // Section names are stored in upper case, and lookups through sectName
+                    // compare in upper case, so matching ignores case.
+                    sect = sect.ToUpper();
+                    return true;
                 }
             }
             return false;
@@ -182,9 +180,9 @@ namespace lanvivan.Lib
                 // path is cut just before it, dropping the separator in front. For example,
                 // C:\Dev\Source\bin gives C:\Dev, while C:\App\Resources\bin stays as it is.
                 string sep = Path.DirectorySeparatorChar.ToString();
-                int sss = (_apppath.ToUpper() + sep).IndexOf(sep + "SOURCE" + sep);
-                if (sss > 0)
-                    _apppath = _apppath.Substring(0, sss);
+                int posSource = (_apppath.ToUpper() + sep).IndexOf(sep + "SOURCE" + sep);
+                if (posSource > 0)
+                    _apppath = _apppath.Substring(0, posSource);
 
                 // Drops any cached content so the next access reads the new file. Any exception in
                 // this method is swallowed, so the filenames may stay empty.
@@ -198,24 +196,22 @@ namespace lanvivan.Lib
         /// </summary>
         private string RemoveKlammern(string s)
         {
+            string sneu = s;
+            int pos;
+            do
             {
-                string sneu = s;
-                int pos;
-                do
-                {
-                    pos = sneu.IndexOf('[');
-                    if (pos >= 0) sneu = sneu.Remove(pos, 1);
-                } while (pos >= 0);
+                pos = sneu.IndexOf('[');
+                if (pos >= 0) sneu = sneu.Remove(pos, 1);
+            } while (pos >= 0);
 
-                do
-                {
-                    pos = sneu.IndexOf(']');
-                    if (pos >= 0) sneu = sneu.Remove(pos, 1);
-                }
-                while (pos >= 0);
-
-                return sneu;
+            do
+            {
+                pos = sneu.IndexOf(']');
+                if (pos >= 0) sneu = sneu.Remove(pos, 1);
             }
+            while (pos >= 0);
+
+            return sneu;
         }
 
 
@@ -328,19 +324,15 @@ namespace lanvivan.Lib
         /// <returns>Null oder Sektion</returns>
         public Section GetSection(string sSection)
         {
+            getinifile();
+            string s = sectName(sSection);
+            lock (padlock)
             {
+                foreach (Section skt in _Sections)
                 {
-                    getinifile();
-                    string s = sectName(sSection);
-                    lock (padlock)
-                    {
-                        foreach (Section skt in _Sections)
-                        {
-                            if (skt.Name.Equals(s)) return skt;
-                        }
-                        return null;
-                    }
+                    if (skt.Name.Equals(s)) return skt;
                 }
+                return null;
             }
         }
 
@@ -420,19 +412,17 @@ namespace lanvivan.Lib
         /// <returns>Double-Wert</returns>
         public double GetDouble(string section, string key, double dDefault)
         {
+            string sRetVal = "";
+            try
             {
-                string sRetVal = "";
-                try
-                {
-                    // The default and the conversion both use the current culture. A file written
-                    // under one decimal separator may not parse under another.
-                    sRetVal = GetString(section, key, dDefault.ToString());
-                    return Convert.ToDouble(sRetVal);
-                }
-                catch (FormatException fe)
-                {
-                    throw new FormatException("\n" + section + "\n" + key + "\nValue is not a double!", fe);
-                }
+                // The default and the conversion both use the current culture. A file written
+                // under one decimal separator may not parse under another.
+                sRetVal = GetString(section, key, dDefault.ToString());
+                return Convert.ToDouble(sRetVal);
+            }
+            catch (FormatException fe)
+            {
+                throw new FormatException("\n" + section + "\n" + key + "\nValue is not a double!", fe);
             }
         }
 
@@ -739,25 +729,25 @@ namespace lanvivan.Lib
                             ++writezeilen;
                         }
                         else sw.WriteLine("");
-                        string sql = "[" + sektion.Name + "]";
-                        sw.WriteLine(sql);
-                        foreach (Key sqk in sektion.Keys)
+                        string kopfzeile = "[" + sektion.Name + "]";
+                        sw.WriteLine(kopfzeile);
+                        foreach (Key key in sektion.Keys)
                         {
-                            if (sqk.ZeilenNr >= 0)
+                            if (key.ZeilenNr >= 0)
                             {
                                 // Same merge for a key. The original key line is skipped and
                                 // rebuilt with its current value and comment.
-                                while (writezeilen < sqk.ZeilenNr)
+                                while (writezeilen < key.ZeilenNr)
                                 {
                                     sw.WriteLine(_Zeilen[writezeilen]);
                                     ++writezeilen;
                                 }
                                 ++writezeilen;
                             }
-                            string zeile = sqk.Name + "=" + sqk.ToString();
-                            if (!sqk.Kommentar.Equals(""))
+                            string zeile = key.Name + "=" + key.ToString();
+                            if (!key.Kommentar.Equals(""))
                             {
-                                zeile = zeile + "\t\t//" + sqk.Kommentar;
+                                zeile = zeile + "\t\t//" + key.Kommentar;
                             }
                             sw.WriteLine(zeile);
                         }
@@ -907,7 +897,7 @@ namespace lanvivan.Lib
             /// <returns>true wenn der Key da ist</returns>
             public bool KeyExists(string sKey)
             {
-                string s = (keyName(sKey));
+                string s = keyName(sKey);
                 foreach (Key skey in Keys)
                 {
                     if (skey.Name.Equals(s)) return true;
@@ -923,7 +913,7 @@ namespace lanvivan.Lib
             /// <returns>Key oder null</returns>
             public Key GetKey(string sKey)
             {
-                string s = (keyName(sKey));
+                string s = keyName(sKey);
                 foreach (Key skey in Keys)
                 {
                     if (skey.Name.Equals(s)) return skey;

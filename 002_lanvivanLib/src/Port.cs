@@ -310,9 +310,8 @@ namespace lanvivan.Lib
 				}
 				#endregion -------------------------------------------------------------------------------------------------------------------
 			}
-			catch(Exception ex)			
-			{								
-				;
+			catch
+			{
 			}  
 		}
 		#endregion -------------------------------------------------------------------------------------------------------
@@ -520,7 +519,7 @@ namespace lanvivan.Lib
 				this.SendBytes(askCmd );	
 
 			}
-			catch(Exception e)
+			catch
 			{
 				_waitReceive = false;
 				return null;
@@ -587,7 +586,7 @@ namespace lanvivan.Lib
 				this.SendBytes(_oldAskCmd);	
 
 			}
-			catch(Exception e)
+			catch
 			{
 				_waitReceive = false;
 				return null;

@@ -60,10 +60,10 @@ namespace lanvivan.Lib
 				try
 				{
 					string[] _settings = _portsettings.Split(':');		// Aufsplitten in Name und Werte
-					System.Int32 _tupp = _settings.GetUpperBound(0);
+					System.Int32 _upperBound = _settings.GetUpperBound(0);
 					// An upper bound of 1 means exactly one colon, that is, a name and one
 					// parameter list.
-					if(_tupp == 1)
+					if(_upperBound == 1)
 					{
 						_portname = _settings[0];						// Portname
 
@@ -214,7 +214,7 @@ namespace lanvivan.Lib
 				}
 
 			}
-			catch(Exception ex)
+			catch
 			{
 			}			
 		}

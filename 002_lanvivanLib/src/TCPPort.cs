@@ -72,9 +72,9 @@ namespace lanvivan.Lib
                     return;
                 }
                 // and asynchronously wait for the following data
-                StateObject TSob = new StateObject(sck);
-                sck.BeginReceive(TSob.Buffer, 0, StateObject.BufferSize, SocketFlags.None, out errCode,
-                    new AsyncCallback(this.ReceiveCallBack), TSob);
+                StateObject nextState = new StateObject(sck);
+                sck.BeginReceive(nextState.Buffer, 0, StateObject.BufferSize, SocketFlags.None, out errCode,
+                    new AsyncCallback(this.ReceiveCallBack), nextState);
 
                 CheckErrorCode("ReceiveCallBack", errCode, sck);
             }
@@ -146,17 +146,16 @@ namespace lanvivan.Lib
                 }
                 else
                 {
-                    var selectedIPCollection = Dns.GetHostAddresses(_hostname).Select(adress => adress);
                     // Connects to the first address DNS returns. An empty result throws and is
                     // reported as an error.
-                    _socket.Connect(selectedIPCollection.First(), _hostport);
+                    _socket.Connect(Dns.GetHostAddresses(_hostname).First(), _hostport);
                 }
                 _isConnected = true;
-                StateObject TSob = new StateObject(_socket);
+                StateObject state = new StateObject(_socket);
                 SocketError errCode;
                 // Starts the receive loop. Each callback starts the next receive.
-                _socket.BeginReceive(TSob.Buffer, 0, StateObject.BufferSize, SocketFlags.None, out errCode,
-                    new AsyncCallback(this.ReceiveCallBack), TSob);
+                _socket.BeginReceive(state.Buffer, 0, StateObject.BufferSize, SocketFlags.None, out errCode,
+                    new AsyncCallback(this.ReceiveCallBack), state);
                 
                     return _socket.Connected;
 				}
