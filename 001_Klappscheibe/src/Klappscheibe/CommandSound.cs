@@ -31,8 +31,7 @@ namespace Klappscheibe
 			{
                 try
                 {
-                    string tmp = Ini.Instance.GetString("[SOUNDS]", string.Format("SOUND{0}", index));
-                    string[] arr = tmp.Split(';');
+                    string[] arr = Ini.Instance.GetString("[SOUNDS]", string.Format("SOUND{0}", index)).Split(';');
                     // Parsed with the current culture, so the decimal separator must match the
                     // system settings.
                     _startTime = Convert.ToDouble(arr[0]);

@@ -58,7 +58,7 @@ namespace Klappscheibe
 				{
 					// Raises the event on the thread that owns _invokeControl when the call comes
 					// from another thread.
-					_invokeControl.Invoke(new EvtRequestShooterChange(this.OnCompetitionChanged),
+					_invokeControl.Invoke(new EvtCompetitionChanged(this.OnCompetitionChanged),
 						  new object[] { this});
 				}
 				else
@@ -163,16 +163,16 @@ namespace Klappscheibe
 			btnPrint.Enabled = false;
 			if(_comp != null)
 			{
-				int result = lbxRangliste.SelectedIndex;
+				int index = lbxRangliste.SelectedIndex;
 				// No ranking chosen: the grid stays empty and printing stays disabled, but the
 				// layout must still be resumed.
-				if(result < 0)
+				if(index < 0)
 				{
 					dgvRangliste.ResumeLayout();
 					return;
 				}
 
-				_rankDef = (RankingDef)lbxRangliste.Items[result];
+				_rankDef = (RankingDef)lbxRangliste.Items[index];
 
 				_rangliste = _comp.RankingList(_rankDef);
 				int i = 0;

@@ -45,15 +45,15 @@ namespace Klappscheibe
 			SuspendLayout();
 			_seriePanels = new PnlSerie[] { pnlSerie0, pnlSerie1, pnlSerie2, pnlSerie3, pnlSerie4, pnlSerie5, pnlSerie6, pnlSerie7, pnlSerie8 };
 			// Serie-Panels initialisieren
-			(pnlSerie0).Serie = new Shooting.Serie("Probe", 0);
-			(pnlSerie1).Serie = new Shooting.Serie("1", 1);
-			(pnlSerie2).Serie = new Shooting.Serie("2", 2);
-			(pnlSerie3).Serie = new Shooting.Serie("3", 3);
-			(pnlSerie4).Serie = new Shooting.Serie("4", 4);
-			(pnlSerie5).Serie = new Shooting.Serie("5", 5);
-			(pnlSerie6).Serie = new Shooting.Serie("6", 6);
-			(pnlSerie7).Serie = new Shooting.Serie("7", 7);
-			(pnlSerie8).Serie = new Shooting.Serie("8", 8);
+			pnlSerie0.Serie = new Shooting.Serie("Probe", 0);
+			pnlSerie1.Serie = new Shooting.Serie("1", 1);
+			pnlSerie2.Serie = new Shooting.Serie("2", 2);
+			pnlSerie3.Serie = new Shooting.Serie("3", 3);
+			pnlSerie4.Serie = new Shooting.Serie("4", 4);
+			pnlSerie5.Serie = new Shooting.Serie("5", 5);
+			pnlSerie6.Serie = new Shooting.Serie("6", 6);
+			pnlSerie7.Serie = new Shooting.Serie("7", 7);
+			pnlSerie8.Serie = new Shooting.Serie("8", 8);
 			Disable();
 			ResumeLayout();
 		}
@@ -171,8 +171,8 @@ namespace Klappscheibe
                     // malfunction is pending. Its size is the series count times five shots, for
                     // example 6 series give 30 shots. A repeated start of series 1 after a
                     // malfunction therefore adds no second result.
-                    int showTime = Shooter.Gender.Equals(Shooting.Genders.female) ? _comp.SeriesCountF * 5 : _comp.SeriesCountM * 5;
-                    _comp.AddResult(new Shooting.Result(Shooter, showTime, 5));
+                    int anzSchuss = Shooter.Gender.Equals(Shooting.Genders.female) ? _comp.SeriesCountF * 5 : _comp.SeriesCountM * 5;
+                    _comp.AddResult(new Shooting.Result(Shooter, anzSchuss, 5));
                 }
 				
                 InvokeOnStart(mode, menu);
@@ -619,7 +619,7 @@ namespace Klappscheibe
 				// _invokeControl is used to marshall the call back on to the GUI thread
 				if (_invokeControl.InvokeRequired)
 				{
-					_invokeControl.Invoke(new EvtRequestShooterChange(OnRequestCompetitionChange), new object[] { this });
+					_invokeControl.Invoke(new EvtRequestCompetitionChange(OnRequestCompetitionChange), new object[] { this });
 					return;
 				}
 				OnRequestCompetitionChange(this);
@@ -647,7 +647,7 @@ namespace Klappscheibe
 				// _invokeControl is used to marshall the call back on to the GUI thread
 				if (_invokeControl.InvokeRequired)
 				{
-					_invokeControl.Invoke(new EvtRequestShooterChange(OnCompetitionChanged), new object[] { this });
+					_invokeControl.Invoke(new EvtCompetitionChanged(OnCompetitionChanged), new object[] { this });
 					return;
 				}
 				OnCompetitionChanged(this);
@@ -752,7 +752,6 @@ namespace Klappscheibe
 
         private void mnuWaffenstörungC_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem mnuC = (ToolStripMenuItem)sender;
             PnlSerie pnl = (PnlSerie)mnuSerieC.SourceControl;
             if (pnl.SerieGeschossen)
             {
@@ -775,7 +774,6 @@ namespace Klappscheibe
 
         private void mnuSerieBearbeitenC_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem mnuC = (ToolStripMenuItem)sender;
             PnlSerie pnl = (PnlSerie)mnuSerieC.SourceControl;
             if (pnl.SerieGeschossen)
             {

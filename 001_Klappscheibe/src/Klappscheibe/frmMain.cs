@@ -133,8 +133,8 @@ namespace Klappscheibe
                 int count = Ini.Instance.GetInt("[SHOOTERS]", "COUNT", 0);
                 for (var i = 0; i < count; i++)
                 {
-                    var shooterList = String.Format("SHOOTER{0}", i);
-                    var sh = new Shooter(Ini.Instance.GetString("[SHOOTERS]", shooterList), DateTime.Now.Year);
+                    var key = String.Format("SHOOTER{0}", i);
+                    var sh = new Shooter(Ini.Instance.GetString("[SHOOTERS]", key), DateTime.Now.Year);
                     shooters.Add(sh);
                 }
             }
@@ -249,8 +249,7 @@ namespace Klappscheibe
         {
             try
             {
-                Ini Ini = Ini.Instance;
-                int num = Ini.GetInt("[DEVICES]", "COUNT", 0);
+                int num = Ini.Instance.GetInt("[DEVICES]", "COUNT", 0);
                 int height = anlagen[0].MinimumSize.Height + 6;
                 Control p;
                 for (int i = num; i < 8; i++)
@@ -259,8 +258,6 @@ namespace Klappscheibe
                     tlpStände.RowCount -= 1;
                     tlpStände.Controls.Remove(p);
                     anlagen.RemoveAt(num);
-                    p = null;
-
                 }
                 tlpStände.MinimumSize = new Size(tlpStände.MinimumSize.Width, num * height);
                 // Example: 3 stands with a 56 px minimum height give 3 × 62 = 186, so the splitter
@@ -561,7 +558,7 @@ namespace Klappscheibe
             }
         }
 
-        private void ExecSerie(int _sekunde)
+        private void ExecSerie(int sekunde)
         {
             try
             {
@@ -569,7 +566,7 @@ namespace Klappscheibe
                 // and red lamps, 61 to 66 the countdown, 67 fire and green lamps, 77 stop, 78 end
                 // or continue, 87 reset and queue the automatic repeat. The jumps in time depend
                 // on these exact values.
-                switch (_sekunde)
+                switch (sekunde)
                 {
                     case 0:
                         SetKommandoLabel("laden...", Color.Khaki);
