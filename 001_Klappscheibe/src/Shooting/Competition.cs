@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using lanvivan.Lib;
-using Shooting;
 namespace Shooting
 {
     public class Competition
@@ -101,8 +100,8 @@ namespace Shooting
                     Int32 cntRankDefs = Ini.Instance.GetInt("[COMPETITION]", "RANKINGDEFS", 1);
                     for (Int32 i = 0; i < cntRankDefs; i++)
                     {
-                        string rankel1 = String.Format("RANKINGDEF{0}", i);
-                        RankingDef rankingdef = new RankingDef(_filename, rankel1);
+                        string rankSection = String.Format("RANKINGDEF{0}", i);
+                        RankingDef rankingdef = new RankingDef(_filename, rankSection);
                         _ranglisten.Add(rankingdef);
                     }
 
@@ -113,22 +112,22 @@ namespace Shooting
                     {
                         // Result sections are numbered from 1, matching how SaveToFile writes
                         // them.
-                        string resultel1 = String.Format("[RESULT{0}]", i + 1);
+                        string resultSection = String.Format("[RESULT{0}]", i + 1);
                         // read shooter
-                        Shooter shooter = new Shooter(Ini.Instance.GetString(resultel1, "SHOOTER"), _datum.Year);
+                        Shooter shooter = new Shooter(Ini.Instance.GetString(resultSection, "SHOOTER"), _datum.Year);
                         // Entries whose shooter string yields an empty shooter are skipped, as are
                         // entries with no shots, so the loaded count can be below COUNT.
                         if (!shooter.IsEmpty)
                         {
                             //	read shots list
-                            string shots = Ini.Instance.GetString(resultel1, "SHOTS", "");
+                            string shots = Ini.Instance.GetString(resultSection, "SHOTS", "");
                             if (shots.Length > 0)
                             {
                                 // The shot list length depends on gender: female shooters get
                                 // SeriesCountF series, all others SeriesCountM.
                                 int seriescount = shooter.Gender.Equals(Genders.female) ? _seriescountF : _seriescountM;
                                 Result result = new Result(shooter, seriescount * _shotsperserie, _shotsperserie);
-                                result.Datum = DateTime.Parse(Ini.Instance.GetString(resultel1, "DATE", "01.01.2012"));
+                                result.Datum = DateTime.Parse(Ini.Instance.GetString(resultSection, "DATE", "01.01.2012"));
                                 string[] sShots = shots.Split(';');
                                 for (int shotsI = 0; shotsI < sShots.Count(); shotsI++)
                                 {
@@ -212,8 +211,8 @@ namespace Shooting
 
                 for (Int32 i = 0; i < _ranglisten.Count(); i++)
                 {
-                    string rankel1 = String.Format("[RANKINGDEF{0}]", i);
-                    _ranglisten[i].WriteToSB(sb, rankel1);
+                    string rankSection = String.Format("[RANKINGDEF{0}]", i);
+                    _ranglisten[i].WriteToSB(sb, rankSection);
                 }
 
                 // recordings
@@ -302,9 +301,9 @@ namespace Shooting
                 if (resultIndex < 0)
                 {
                     _saved = false;
-                    int seriescount = shooter.Gender.Equals(Genders.female) ?
+                    int shotcount = shooter.Gender.Equals(Genders.female) ?
                                 _seriescountF * _shotsperserie : _seriescountM * _shotsperserie;
-                    Shooting.Result result = new Shooting.Result(shooter, seriescount, _shotsperserie);
+                    Shooting.Result result = new Shooting.Result(shooter, shotcount, _shotsperserie);
                     _results.Add(result);
                     return _results.Count - 1;
                 }
@@ -341,8 +340,8 @@ namespace Shooting
             // The trailing comma makes the match whole-entry, so category "J" does not match
             // inside "JU,"; the category list is therefore expected to end every entry, including
             // the last, with a comma.
-            string ss = r.Shooter.RangKategorie + ",";
-            return _rangkatfilter.IndexOf(ss) >= 0;
+            string kategorie = r.Shooter.RangKategorie + ",";
+            return _rangkatfilter.IndexOf(kategorie) >= 0;
         }
 
         public List<Shooting.Result> RankingList(RankingDef rankDef)
@@ -362,7 +361,7 @@ namespace Shooting
         {
             StringBuilder sb = new StringBuilder();
             //			title
-            sb.AppendLine(String.Format("Rang;Name;Kat;Serien;;;;;;;;Total"));
+            sb.AppendLine("Rang;Name;Kat;Serien;;;;;;;;Total");
             int i = 0;
             //			data-----
             foreach (Result result in results)
@@ -406,12 +405,12 @@ namespace Shooting
             _printResult = result;
             if (_printResult.Shooter == null)
             {
-                MessageBox.Show(String.Format("Schütze ist nicht definiert"), "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Schütze ist nicht definiert", "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (_printResult.ShotCount < 1)
             {
-                MessageBox.Show(String.Format("Schusszahl<1"), "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Schusszahl<1", "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             PrintDocument pd = new PrintDocument();
@@ -430,12 +429,12 @@ namespace Shooting
             _printResults = results;
             if (_printResults == null)
             {
-                MessageBox.Show(String.Format("Rangliste ist null"), "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Rangliste ist null", "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (_printResults.Count < 1)
             {
-                MessageBox.Show(String.Format("Rangliste ist leer"), "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Rangliste ist leer", "Fehler beim Drucken", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             _printIndex = 0;
@@ -486,20 +485,17 @@ namespace Shooting
             try
             {
                 ev.Graphics.PageUnit = GraphicsUnit.Millimeter;
-                float lmargin = ev.MarginBounds.Left;
-                float yPos = ev.MarginBounds.Top;
 
                 Font font1 = new Font("Calibri", 14);
                 Font font2 = new Font("Calibri", 20);
                 Font font3 = new Font("Calibri", 14);
                 Font fontX = new Font("Calibri", 10);
-                Font fontWK = new Font("Calibri", 8);
                 float xPos = 0;
 
                 PrintLogo(ev);
                 // columns
                 float tx = 30f;
-                float ty = 010f;
+                float ty = 10f;
                 ev.Graphics.DrawString("Klappscheibenwettkampf 5-Schüssige Luftpistole 10m", font1, Brushes.Black, tx, ty, new StringFormat());
                 ty += 1.0f * font2.GetHeight(ev.Graphics);
                 ev.Graphics.DrawString(this.Name, font2, Brushes.Black, tx, ty, new StringFormat());
@@ -536,7 +532,7 @@ namespace Shooting
                 }
                 xPos = tx + 118;
                 // The grand total box sits beside the last series row.
-                float dy2 = ty + 0 + (_printResult.SeriesCount - 1) * 8;
+                float dy2 = ty + (_printResult.SeriesCount - 1) * 8;
                 ev.Graphics.DrawRectangle(toPen, xPos, dy2, 20, 8);
                 ev.Graphics.DrawString(_printResult.Total.ToString("#0"), font3, Brushes.Black, new PointF(xPos + 7, dy2 + 1));
 
@@ -554,14 +550,11 @@ namespace Shooting
             try
             {
                 ev.Graphics.PageUnit = GraphicsUnit.Millimeter;
-                float lmargin = ev.MarginBounds.Left;
-                float yPos = ev.MarginBounds.Top;
 
                 Font font1 = new Font("Calibri", 14);
                 Font font2 = new Font("Calibri", 20);
                 Font font3 = new Font("Calibri", 14);
                 Font fontX = new Font("Calibri", 10);
-                Font fontWK = new Font("Calibri", 8);
 
                 Pen ttPen = new Pen(Brushes.Black, 0.15f);
                 Pen toPen = new Pen(Brushes.Black, 0.36f);
@@ -569,7 +562,7 @@ namespace Shooting
 
                 // columns
                 float tx = 30f;
-                float ty = 010f;
+                float ty = 10f;
                 string tline;
 
                 ev.Graphics.DrawString("Klappscheibenwettkampf 5-Schüssige Luftpistole 10m", font1, Brushes.Black, tx, ty);
@@ -605,9 +598,9 @@ namespace Shooting
                     _printIndex++;
                     int rangi = _printIndex;
                     TextRechtsbündig(ev, String.Format("{0}.", rangi), font3, tx + 8, ty);
-                    Shooter name = result.Shooter;
-                    ev.Graphics.DrawString(String.Format("{0}", name.Name), font3, Brushes.Black, tx + 12, ty);
-                    ev.Graphics.DrawString(String.Format("{0}'{1}", name.AltersKat.Kat.ToString(), (name.GeburtsJahr % 100).ToString("00")), font3, Brushes.Black, tx + 60, ty);
+                    Shooter shooter = result.Shooter;
+                    ev.Graphics.DrawString(String.Format("{0}", shooter.Name), font3, Brushes.Black, tx + 12, ty);
+                    ev.Graphics.DrawString(String.Format("{0}'{1}", shooter.AltersKat.Kat.ToString(), (shooter.GeburtsJahr % 100).ToString("00")), font3, Brushes.Black, tx + 60, ty);
                     // Missing series totals are ignored so a short result still prints its row.
                     try
                     {
@@ -649,8 +642,8 @@ namespace Shooting
         /// </summary>
         void TextRechtsbündig(PrintPageEventArgs ev, string txt, Font font, float xPos, float yPos)
         {
-            SizeF width = ev.Graphics.MeasureString(txt, font);
-            ev.Graphics.DrawString(txt, font, Brushes.Black, xPos - width.Width, yPos);
+            SizeF size = ev.Graphics.MeasureString(txt, font);
+            ev.Graphics.DrawString(txt, font, Brushes.Black, xPos - size.Width, yPos);
         }
         #endregion Operations
     }

@@ -170,10 +170,10 @@ namespace Shooting
             float result = 0;
             for (int i = 0; i < _shotsperserie; i++)
             {
-                int hltPos = startPos + i;
-                if (hltPos < _shots.Count)
+                int pos = startPos + i;
+                if (pos < _shots.Count)
                 {
-                    result += _shots[startPos + i].Value;
+                    result += _shots[pos].Value;
                 }
             }
             return result;
@@ -199,13 +199,13 @@ namespace Shooting
             {
                 return -result;
             }
-            float[] proA = SerieTotals;
-            float[] proB = r.SerieTotals;
+            float[] serieTotalsA = SerieTotals;
+            float[] serieTotalsB = r.SerieTotals;
             for (int i = _seriescount - 1; i >= 0; i--)
             {
-                if ((proA.Count() > i) && (proB.Count() > i))
+                if ((serieTotalsA.Count() > i) && (serieTotalsB.Count() > i))
                 {
-                    result = proA[i].CompareTo(proB[i]);
+                    result = serieTotalsA[i].CompareTo(serieTotalsB[i]);
                     if (0 != result)
                     {
                         return -result;
