@@ -216,13 +216,13 @@ namespace SimKSx
                     _server.onClientConnect -= new SocketServer.ClientConnect(_server_onClientConnect);
                     _server.onClientDisconnect -= new SocketServer.ClientDisconnect(_server_onClientDisconnect);
                     _server.onDataReceived -= new SocketServer.DataReceived(_server_onDataReceived);
-                    var _yet = DateTime.Now;
+                    var start = DateTime.Now;
                     exitthread = true;
                     // Waits at most about 3 s for the worker to see exitthread; after that
                     // disposal goes on while the thread may still run.
                     do
                     {
-                        if (DateTime.Now.Subtract(_yet).TotalSeconds > 3) return;
+                        if (DateTime.Now.Subtract(start).TotalSeconds > 3) return;
                         Thread.Sleep(20);
                     } while (_worker.IsAlive);
                 }
